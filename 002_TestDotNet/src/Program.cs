@@ -9,12 +9,12 @@ namespace TestDotNet
         {
             // Resolves the all-users data folder (e.g. C:\ProgramData), so success proves write
             // access shared across accounts, not just the current user's profile.
-            string sFiilePath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SymeRex";
-            if (!Directory.Exists(sFiilePath))
+            string sFilePath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\SymeRex";
+            if (!Directory.Exists(sFilePath))
             {
-                Directory.CreateDirectory(sFiilePath);
+                Directory.CreateDirectory(sFilePath);
             }
-            string sFile = sFiilePath + "\\TestDotNet.txt";
+            string sFile = sFilePath + "\\TestDotNet.txt";
             // StreamWriter overwrites any existing file, so each run leaves exactly "success" in
             // it.
             StreamWriter oStrw = new StreamWriter(sFile);
